@@ -668,7 +668,7 @@ namespace DuneRemoteController
                 // An empty host skips the request and still returns true.
                 if (cmbDuneplayers.Text.Length > 0)
                 {
-                    string address = "dune_http://" + cmbDuneplayers.Text;
+                    string address = "http://" + cmbDuneplayers.Text;
 
                     HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(address);
                     HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
