@@ -286,6 +286,7 @@ namespace DuneRemoteController.Tests
                 h.Click("btnRemoteEnter_Click");
                 h.WaitForCommand();
                 Assert.Equal("/cgi-bin/do?cmd=ir_code&ir_code=EB14BF00", h.Player.Commands.Last());
+                Assert.Contains("HttpWebRequest: http://" + h.Player.Host + "/cgi-bin/do?cmd=ir_code&ir_code=EB14BF00", File.ReadAllText(LogFile));
 
                 foreach (var pair in new[] { Tuple.Create(Keys.D0, "btnRemote10_Click"), Tuple.Create(Keys.Left, "btnRemoteLeft_Click") })
                 {
