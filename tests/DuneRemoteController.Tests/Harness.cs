@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -135,6 +136,26 @@ namespace DuneRemoteController.Tests
         {
             ListView files = Get<ListView>("files");
             foreach (ListViewItem item in files.Items) item.Selected = item.Text == name;
+        }
+
+        /// <summary>
+        /// Answers the next file dialog as a user does: types the path as the file name and clicks
+        /// Save or Open.
+        /// </summary>
+        public void AnswerFileDialog(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null) return;
+                timer.Dispose();
+                Label label = dialog.Controls.OfType<Label>().First(l => l.Text == "File name:");
+                dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox))
+                    .OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+            timer.Start();
         }
 
         /// <summary>Runs the message loop until the condition holds, or fails after a timeout.</summary>

@@ -34,6 +34,31 @@ namespace DuneRemoteController.Tests
         }
 
         [Fact]
+        public void VersionLabelOpensTheAboutWindowThatOkCloses()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                string shown = null;
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form about in Application.OpenForms.OfType<AboutBox>().ToList())
+                    {
+                        timer.Stop();
+                        shown = string.Join("|", about.Controls.Cast<Control>().Select(c => c.Text));
+                        ((Button)about.AcceptButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                h.Click("lblVersion_Click");
+                timer.Dispose();
+                Assert.Contains("|Version " + typeof(DuneRemoteController).Assembly.GetName().Version, shown);
+                Assert.Contains("Dune Remote Controller", shown);
+                Assert.Empty(Application.OpenForms.OfType<AboutBox>());
+            }
+        }
+
+        [Fact]
         public void ScanListsTheSharesAndTheFirstShareSortedFolders()
         {
             using (FormHarness h = new FormHarness("Media/Zulu", "Media/Alpha", "Media/Mike", "Photos"))
@@ -161,6 +186,32 @@ namespace DuneRemoteController.Tests
         }
 
         [Fact]
+        public void SavedPlaylistOpensAsTheSameList()
+        {
+            using (FormHarness h = new FormHarness("Share/Movie/VIDEO_TS", "Share/Music"))
+            {
+                File.WriteAllText(Path.Combine(h.Root, "Share/Music/a.mp3"), "");
+                h.SelectFolder("Music");
+                h.Click("AddFolderToPlaylist_Click");
+                h.SelectFolder("Movie");
+                h.Click("AddFolderToPlaylist_Click");
+                ListView playList = h.Get<ListView>("playList");
+                string[] items = playList.Items.Cast<ListViewItem>().Select(i => i.Name + "\t" + i.Text).ToArray();
+
+                string dpl = Path.Combine(h.Root, "list.dpl");
+                h.AnswerFileDialog(dpl);
+                h.Click("btnSavePlaylist_Click");
+                Assert.Equal(items, File.ReadAllLines(dpl));
+
+                h.Click("PlayListClear_Click");
+                h.AnswerFileDialog(dpl);
+                h.Click("btnOpenPlaylist_Click");
+                Assert.Equal(items, playList.Items.Cast<ListViewItem>().Select(i => i.ImageKey + "\t" + i.Text).ToArray());
+                Assert.Equal(items[1].Split('\t')[0], playList.Items[1].Name);
+            }
+        }
+
+        [Fact]
         public void ExportWritesThePlaylistWithPathsMappedForThePlayer()
         {
             using (FormHarness h = new FormHarness("Share/Music"))
@@ -175,7 +226,8 @@ namespace DuneRemoteController.Tests
                 playList.Items.Add(onPlayer, "film.mkv", onPlayer);
 
                 string pls = Path.Combine(h.Root, "list.pls");
-                new PLS().Create(pls, playList, h.Get<ComboBox>("cmbDuneplayers").Text);
+                h.AnswerFileDialog(pls);
+                h.Click("btnExportPlaylist_Click");
                 Assert.Equal(new[] { "[playlist]", "File1=" + Mapped(playList.Items[0].Name), "Title1=a.mp3",
                     "File2=storage_name://Disk/film.mkv", "Title2=film.mkv", "NumberOfEntries=2", "Version=2" }, File.ReadAllLines(pls));
             }
