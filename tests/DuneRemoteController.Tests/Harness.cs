@@ -25,10 +25,13 @@ namespace DuneRemoteController.Tests
         public volatile string State = "navigator";
         public volatile int Position, Duration, BlurayMenu;
 
-        public FakePlayer()
+        public FakePlayer() : this("127.0.0.1:" + (18000 + new Random().Next(2000)))
         {
-            int port = 18000 + new Random().Next(2000);
-            Host = "127.0.0.1:" + port;
+        }
+
+        public FakePlayer(string host)
+        {
+            Host = host;
             listener.Prefixes.Add("http://" + Host + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
@@ -68,6 +71,41 @@ namespace DuneRemoteController.Tests
         public void Dispose()
         {
             listener.Close();
+        }
+    }
+
+    /// <summary>
+    /// Test hosts in this machine's ARP table: permanent entries on a veth pair of its own, whose
+    /// addresses from the second on are local, so that a request to them is answered or refused
+    /// at once. Needs root and iproute2.
+    /// </summary>
+    public sealed class TestHosts : IDisposable
+    {
+        public TestHosts(params string[] macs)
+        {
+            Ip("link add dunetest0 type veth peer name dunetest1");
+            Ip("link set dunetest0 up");
+            Ip("link set dunetest1 up");
+            for (int i = 0; i < macs.Length; i++)
+            {
+                string address = "10.231.0." + (i + 1);
+                if (i > 0) Ip("addr add " + address + "/32 dev dunetest1");
+                Ip("neigh replace " + address + " lladdr " + macs[i] + " dev dunetest0 nud permanent");
+            }
+        }
+
+        static void Ip(string arguments)
+        {
+            using (System.Diagnostics.Process ip = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ip", arguments) { UseShellExecute = false }))
+            {
+                ip.WaitForExit();
+                Assert.True(ip.ExitCode == 0, "ip " + arguments);
+            }
+        }
+
+        public void Dispose()
+        {
+            Ip("link del dunetest0");
         }
     }
 

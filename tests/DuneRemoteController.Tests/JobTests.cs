@@ -73,6 +73,23 @@ namespace DuneRemoteController.Tests
         }
 
         [Fact]
+        public void ScanAddsPlayerMacsAtOnceAndWifiSticksOnlyWhenTheyAnswer()
+        {
+            using (TestHosts hosts = new TestHosts("00:16:e8:00:00:01", "00:0c:43:00:00:02", "00:0c:43:00:00:03", "02:00:00:00:00:04"))
+            using (FakePlayer stick = new FakePlayer("10.231.0.2"))
+            using (FormHarness h = new FormHarness())
+            {
+                ComboBox players = h.Get<ComboBox>("cmbDuneplayers");
+                Assert.Equal(new[] { "10.231.0.1", "10.231.0.2" }, players.Items.Cast<string>().Where(p => p.StartsWith("10.231.")).OrderBy(p => p).ToArray());
+                Assert.Equal(0, players.SelectedIndex);
+                Assert.True(h.Get<Timer>("timDuneStatus").Enabled);
+                Assert.True(h.Get<Button>("PlayListPlay").Enabled);
+                Assert.True(h.Get<Button>("btnExportPlaylist").Enabled);
+                Assert.Contains("Address is not a Dune media player: 10.231.0.3", File.ReadAllText(LogFile));
+            }
+        }
+
+        [Fact]
         public void TypedPlayerTurnsPollingAndPlaylistButtonsOnAndAnEmptyBoxOff()
         {
             using (FormHarness h = new FormHarness())
