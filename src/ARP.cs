@@ -21,6 +21,7 @@ namespace DuneRemoteController
     public class ARP
     {
         const int ERROR_INSUFFICIENT_BUFFER = 122;
+        const int ERROR_NO_DATA = 232;
 
         [StructLayout(LayoutKind.Sequential)]
         struct MIB_IPNETROW
@@ -40,6 +41,11 @@ namespace DuneRemoteController
         {
             int size = 0;
             int result = GetIpNetTable(IntPtr.Zero, ref size, false);
+            if (result == ERROR_NO_DATA)
+            {
+                // An empty ARP table.
+                return;
+            }
             if (result != 0 && result != ERROR_INSUFFICIENT_BUFFER)
             {
                 throw new Exception("GetIpNetTable failed: " + result);
