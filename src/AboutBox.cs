@@ -15,10 +15,5 @@ namespace DuneRemoteController
             lblProductName.Text = Application.ProductName;
             lblVersion.Text = string.Format("Version {0}", Assembly.GetExecutingAssembly().GetName().Version);
         }
-
-        void okButton_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }
