@@ -101,9 +101,9 @@ namespace DuneRemoteController
                 string usbWifiMacs = global::DuneRemoteController.Properties.Settings.Default.WIFIMAC;
 
                 // The WIFIMAC setting is a ';'-separated list matched with Contains, so a partial
-                // MAC such as a prefix also matches. An empty entry from a trailing ';' would
-                // match every MAC.
-                string[] macs = usbWifiMacs.Split(';');   //array contains mac addresses of supported USB WiFi sticks
+                // MAC such as a prefix also matches. Empty entries, which would match every MAC,
+                // are dropped.
+                string[] macs = usbWifiMacs.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);   //array contains mac addresses of supported USB WiFi sticks
 
                 List<ARPEntry> entries = new System.Collections.Generic.List<ARPEntry>();
                 ARP.GetEntries(entries);
@@ -126,8 +126,15 @@ namespace DuneRemoteController
                         // The reverse DNS name, not the IP, is put in the list. PlayPlaylist and
                         // the play buttons later compare share paths against this text to detect
                         // storage on the player.
-                        IPHostEntry host = Dns.GetHostEntry(entry.Ip);
-                        ipAdress = host.HostName;
+                        try
+                        {
+                            IPHostEntry host = Dns.GetHostEntry(entry.Ip);
+                            ipAdress = host.HostName;
+                        }
+                        catch (System.Net.Sockets.SocketException)
+                        {
+                            // Without a reverse DNS entry the IP itself is listed.
+                        }
                         Logger.Write("Dune media player found: " + ipAdress, "LogFile");
                         cmbDuneplayers.Items.Add(ipAdress);
                     }
@@ -152,8 +159,15 @@ namespace DuneRemoteController
                             dc.ExtraInfo = string.Empty;
                             if (SendRequest(dc))
                             {
-                                IPHostEntry host = Dns.GetHostEntry(entry.Ip);
-                                ipAdress = host.HostName;
+                                try
+                                {
+                                    IPHostEntry host = Dns.GetHostEntry(entry.Ip);
+                                    ipAdress = host.HostName;
+                                }
+                                catch (System.Net.Sockets.SocketException)
+                                {
+                                    // Without a reverse DNS entry the IP itself is listed.
+                                }
                                 Logger.Write("Dune media player found: " + ipAdress, "LogFile");
                                 cmbDuneplayers.Items.Add(ipAdress);
                             }
@@ -226,9 +240,8 @@ namespace DuneRemoteController
             }
             catch (Exception ex)
             {
-                // Scan errors are written only to the console. The window and cursor are still
-                // reset below.
-                Console.WriteLine(ex.Message);
+                // Scan errors are written to the log. The window and cursor are still reset below.
+                Logger.Write("Exception: " + ex.Message, "LogFile");
             }
 
             scanNetwork.Hide();
@@ -395,6 +408,11 @@ namespace DuneRemoteController
                 string iconPath = string.Empty;
                 string mediaUrl = string.Empty;
 
+                // The previous icon is disposed, so its handle and its file are released.
+                if (pcFolderIcon.Image != null)
+                {
+                    pcFolderIcon.Image.Dispose();
+                }
                 pcFolderIcon.Image = null;
 
                 {
@@ -475,43 +493,48 @@ namespace DuneRemoteController
 
         /// <summary>
         /// Reads key=value lines, matching each key by substring. Only text up to the second '=' is
-        /// kept as the value. A line without '=' makes pair[1] throw, and so does an empty file.
-        /// The exception goes up to folders_AfterSelect. system_files is a comma-separated list
-        /// with '*' stripped. A later line replaces values from an earlier one.
+        /// kept as the value. A key line without '=' makes pair[1] throw, and the exception goes up
+        /// to folders_AfterSelect; an empty file gives no values. system_files is a comma-separated
+        /// list with '*' stripped and each entry trimmed. A later line replaces values from an
+        /// earlier one.
         /// </summary>
         List<string> ProcessDuneFolderTxt(string fileName, ref string iconPath, ref string mediaUrl)
         {
             List<string> systemFiles = new List<string>();
 
-            // The reader is closed only on the normal path. If parsing throws, the file stays open
-            // until the reader is finalized.
+            // The reader is closed in the finally block, also when parsing throws.
             StreamReader sr = new StreamReader(fileName);
 
-            do
+            try
             {
-                string line = sr.ReadLine();
-                string[] pair = line.Split('=');
-
-                if (pair[0].Contains("icon_path"))
+                while (sr.EndOfStream == false)
                 {
-                    iconPath = pair[1].Trim();
+                    string line = sr.ReadLine();
+                    string[] pair = line.Split('=');
+
+                    if (pair[0].Contains("icon_path"))
+                    {
+                        iconPath = pair[1].Trim();
+                    }
+
+                    if (pair[0].Contains("system_files"))
+                    {
+                        pair[1] = pair[1].Replace("*", "").Trim();
+                        string[] files = pair[1].Split(',');
+                        systemFiles = files.Select(file => file.Trim()).ToList<string>();
+                    }
+
+                    if (pair[0].Contains("media_url"))
+                    {
+                        mediaUrl = pair[1].Trim();
+                    }
+
                 }
-
-                if (pair[0].Contains("system_files"))
-                {
-                    pair[1] = pair[1].Replace("*", "").Trim();
-                    string[] files = pair[1].Split(',');
-                    systemFiles = files.ToList<string>();
-                }
-
-                if (pair[0].Contains("media_url"))
-                {
-                    mediaUrl = pair[1].Trim();
-                }
-
-            } while (sr.EndOfStream == false);
-
-            sr.Close();
+            }
+            finally
+            {
+                sr.Close();
+            }
 
             return systemFiles;
         }
@@ -671,16 +694,19 @@ namespace DuneRemoteController
                     string address = "http://" + cmbDuneplayers.Text;
 
                     HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(address);
-                    HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                    Encoding enc = Encoding.GetEncoding(1252);
-                    StreamReader loResponseStream = new StreamReader(httpWebResponse.GetResponseStream(), enc);
+                    // The response is closed by the using block too when reading it fails.
+                    using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                    {
+                        Encoding enc = Encoding.GetEncoding(1252);
+                        StreamReader loResponseStream = new StreamReader(httpWebResponse.GetResponseStream(), enc);
 
-                    string text = loResponseStream.ReadToEnd();
+                        string text = loResponseStream.ReadToEnd();
 
-                    httpWebResponse.Close();
-                    loResponseStream.Close();
+                        httpWebResponse.Close();
+                        loResponseStream.Close();
 
-                    Logger.Write("HttpWebResponse: " + text, "LogFile");
+                        Logger.Write("HttpWebResponse: " + text, "LogFile");
+                    }
                 }
             }
             catch (Exception ex)
@@ -724,25 +750,31 @@ namespace DuneRemoteController
                 }
 
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(address);
-                HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                Encoding enc = Encoding.GetEncoding(1252);
-                StreamReader loResponseStream = new StreamReader(httpWebResponse.GetResponseStream(), enc);
-
-                string text = loResponseStream.ReadToEnd();
-
-                httpWebResponse.Close();
-                loResponseStream.Close();
-
-                if (write2Log)
+                // The response is closed by the using block too when reading it fails.
+                using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
                 {
-                    Logger.Write("HttpWebResponse: " + text, "LogFile");
-                }
+                    Encoding enc = Encoding.GetEncoding(1252);
+                    StreamReader loResponseStream = new StreamReader(httpWebResponse.GetResponseStream(), enc);
 
-                // The status shared by SetDisplay and timPlayList_Tick is updated only when the
-                // request succeeds. After a failed request the display and the playlist logic keep
-                // using the last good result.
-                commandResult.Deserialize(text);
-                
+                    string text = loResponseStream.ReadToEnd();
+
+                    httpWebResponse.Close();
+                    loResponseStream.Close();
+
+                    if (write2Log)
+                    {
+                        Logger.Write("HttpWebResponse: " + text, "LogFile");
+                    }
+
+                    // The status shared by SetDisplay and timPlayList_Tick is updated only when
+                    // the request succeeds. After a failed request the display and the playlist
+                    // logic keep using the last good result. The status and command workers can
+                    // both get here at once, so one update at a time is let in.
+                    lock (commandResult)
+                    {
+                        commandResult.Deserialize(text);
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -850,10 +882,10 @@ namespace DuneRemoteController
         }
 
         /// <summary>
-        /// The status timer is disabled before the worker starts and enabled again only in
-        /// bgwStatus_RunWorkerCompleted. This stops RunWorkerAsync from being called while the
-        /// worker is still busy, which would throw. The host is read here on the UI thread, because
-        /// the worker must not touch the combo box.
+        /// The status timer is disabled before the worker starts and enabled again in
+        /// bgwStatus_RunWorkerCompleted. Other code can enable it while a slow request is still in
+        /// flight, so a tick also skips a busy worker, on which RunWorkerAsync would throw. The
+        /// host is read here on the UI thread, because the worker must not touch the combo box.
         /// </summary>
         void timDuneStatus_Tick(object sender, EventArgs e)
         {
@@ -863,7 +895,7 @@ namespace DuneRemoteController
             dc.ExtraInfo = string.Empty;
             dc.Write2Log = false;
 
-            if (cmbDuneplayers.Text.Length > 0)
+            if (cmbDuneplayers.Text.Length > 0 && !bgwStatus.IsBusy)
             {
                 timDuneStatus.Enabled = false;
                 bgwStatus.RunWorkerAsync(dc);
@@ -874,11 +906,13 @@ namespace DuneRemoteController
         /// Runs once a second while a playlist is playing. The next item is sent only when the last
         /// status shows position and duration both 0 or the player state is "navigator", which is
         /// taken to mean the previous item has finished. The timer stops before PlayPlaylist so
-        /// that a second tick cannot send another item while this one is being started.
+        /// that a second tick cannot send another item while this one is being started. While a
+        /// remote key is still being sent, the tick waits, because RunWorkerAsync throws on a busy
+        /// worker.
         /// </summary>
         void timPlayList_Tick(object sender, EventArgs e)
         {
-            if ((commandResult.playback_position == 0 && commandResult.playback_duration == 0) || commandResult.player_state == "navigator")
+            if (!bgwCommand.IsBusy && ((commandResult.playback_position == 0 && commandResult.playback_duration == 0) || commandResult.player_state == "navigator"))
             {
                 timPlayList.Enabled = false;
                 PlayPlaylist();
@@ -1943,9 +1977,12 @@ namespace DuneRemoteController
             dc.Host = cmbDuneplayers.Text;
             dc.Cmd = command;
             dc.ExtraInfo = "media_url=" + argument.Replace("%", "%25").Replace("#", "%23").Replace("&", "%26");
-            // Unlike the remote buttons, this does not check IsBusy. If bgwCommand is still
-            // running, RunWorkerAsync throws.
-            bgwCommand.RunWorkerAsync(dc);
+            // Like the remote keys, this is dropped while another command is in flight, because
+            // RunWorkerAsync throws on a busy worker.
+            if (!bgwCommand.IsBusy)
+            {
+                bgwCommand.RunWorkerAsync(dc);
+            }
         }
 
         void btnPlayFile_Click(object sender, EventArgs e)
@@ -1987,7 +2024,10 @@ namespace DuneRemoteController
             dc.Host = cmbDuneplayers.Text;
             dc.Cmd = command;
             dc.ExtraInfo = "media_url=" + argument.Replace("%", "%25").Replace("#", "%23").Replace("&", "%26");
-            bgwCommand.RunWorkerAsync(dc);
+            if (!bgwCommand.IsBusy)
+            {
+                bgwCommand.RunWorkerAsync(dc);
+            }
         }
 
         /// <summary>

@@ -24,6 +24,8 @@ namespace DuneRemoteController.Tests
         public readonly string Host;
         public volatile string State = "navigator";
         public volatile int Position, Duration, BlurayMenu;
+        /// <summary>Reset, the player takes requests but answers none until it is set: a slow player.</summary>
+        public readonly ManualResetEvent Answering = new ManualResetEvent(true);
 
         public FakePlayer() : this("127.0.0.1:" + (18000 + new Random().Next(2000)))
         {
@@ -44,6 +46,7 @@ namespace DuneRemoteController.Tests
                 HttpListenerContext context;
                 try { context = listener.GetContext(); } catch { return; }
                 lock (queries) queries.Add(context.Request.Url.PathAndQuery);
+                Answering.WaitOne();
                 if (context.Request.Url.Query.Contains("cmd=start_"))
                 {
                     // A started playback plays until the test ends it.

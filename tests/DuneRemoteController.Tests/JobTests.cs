@@ -292,6 +292,14 @@ namespace DuneRemoteController.Tests
                 h.Click("btnPlayFile_Click");
                 h.WaitForCommand();
                 Assert.Equal("/cgi-bin/do?cmd=start_file_playback&media_url=storage_name://Disk/film%231.mkv&action_on_finish=exit", h.Player.Commands.Last());
+
+                // While a remote key is still being sent, Play is dropped as a second key would be.
+                h.Player.Answering.Reset();
+                h.Click("btnRemoteEnter_Click");
+                h.Click("btnPlayFile_Click");
+                h.Player.Answering.Set();
+                h.WaitForCommand();
+                Assert.EndsWith("ir_code=EB14BF00", h.Player.Commands.Last());
             }
         }
 
@@ -306,6 +314,13 @@ namespace DuneRemoteController.Tests
                 h.WaitForCommand();
                 string folder = h.Get<ComboBox>("cmbDrives").Text + "\\Movie";
                 Assert.Equal("/cgi-bin/do?cmd=start_bluray_playback&media_url=" + Mapped(folder) + "&action_on_finish=exit", h.Player.Commands.Last());
+
+                h.Player.Answering.Reset();
+                h.Click("btnRemoteEnter_Click");
+                h.Click("btnPlayFolder_Click");
+                h.Player.Answering.Set();
+                h.WaitForCommand();
+                Assert.EndsWith("ir_code=EB14BF00", h.Player.Commands.Last());
             }
         }
 
@@ -322,7 +337,13 @@ namespace DuneRemoteController.Tests
                 ListView playList = h.Get<ListView>("playList");
                 Func<int> started = () => h.Player.Commands.Count(q => q.Contains("start_file_playback"));
 
+                // Started while a remote key is still being sent, the list waits for it.
+                h.Player.Answering.Reset();
+                h.Click("btnRemoteEnter_Click");
                 h.Click("PlayListPlay_Click");
+                h.Click("timPlayList_Tick");
+                Assert.Equal(2, playList.Items.Count);
+                h.Player.Answering.Set();
                 Assert.False(h.Get<Button>("PlayListPlay").Enabled);
                 h.WaitFor(() => started() == 1);
                 Assert.Contains("a.mp3", h.Player.Commands.Last());
@@ -412,9 +433,16 @@ namespace DuneRemoteController.Tests
                 Assert.Equal("01:02:05", h.Get<Label>("lblPosition").Text);
                 Assert.Equal("02:00:00", h.Get<Label>("lblDuration").Text);
 
+                // Leaving the player box while a slow status request is out turns the timer on
+                // again; its tick then leaves the busy worker alone.
+                h.Player.Answering.Reset();
+                h.WaitFor(() => h.Get<System.ComponentModel.BackgroundWorker>("bgwStatus").IsBusy);
+                h.Click("cmbDuneplayers_Leave");
+                h.Click("timDuneStatus_Tick");
                 h.Player.State = "navigator";
                 h.Player.BlurayMenu = 0;
                 h.Player.Position = 0;
+                h.Player.Answering.Set();
                 h.WaitFor(() => h.Get<Label>("lblDuneStatus").Text == "navigator");
                 Assert.Equal("", h.Get<Label>("lblPosition").Text);
                 Assert.Equal("02:00:00", h.Get<Label>("lblDuration").Text);
