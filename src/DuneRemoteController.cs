@@ -184,7 +184,7 @@ namespace DuneRemoteController
                     // This integer division gives each entry 25/count percent, rounded down. With
                     // 10 entries each step adds 2, and with more than 25 entries it adds 0. The
                     // bar then jumps to 50 once shares are listed.
-                    percentage += (int)(25/entries.Count);
+                    percentage += 25/entries.Count;
                     int value = 25 + percentage;
                     scanNetwork.SetProgressBar(value);
                 }
@@ -197,10 +197,10 @@ namespace DuneRemoteController
                     scanNetwork.SetProgressBar(50);
 
                     //Retrieving list of Network Shares
-                    foreach (string host in servers)
+                    foreach (string share in servers)
                     {
-                        cmbDrives.Items.Add(host.ToString());
-                        Logger.Write("Share found: " + host.ToString(), "LogFile");
+                        cmbDrives.Items.Add(share);
+                        Logger.Write("Share found: " + share, "LogFile");
                     }
 
                     scanNetwork.SetProgressBar(100);
