@@ -62,12 +62,12 @@ namespace DuneRemoteController
 					{
 						// The root must be command_result; any other root throws before any param
 						// is read.
-						if(reader.Name.ToString() != "command_result")
+						if(reader.Name != "command_result")
 						{
 							throw new Exception("Invalid XML format.");
 						}
 					}
-					else if(reader.Name.ToString() == "param")
+					else if(reader.Name == "param")
 					{
 						// Param elements are matched at any depth below the root. A param with no
 						// name attribute gives null, which matches no case and is ignored.
