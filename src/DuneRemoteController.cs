@@ -2051,56 +2051,56 @@ namespace DuneRemoteController
         }
 
         /// <summary>
-        /// KeyPreview is on, so the form sees keys before the focused control. KeyValue 48–57 are
-        /// the top-row digits '0'–'9', and 37–40 are Left, Up, Right and Down. Digit 0 maps to
+        /// KeyPreview is on, so the form sees keys before the focused control. The keys handled are
+        /// the top-row digits '0'–'9' and Left, Up, Right and Down. Digit 0 maps to
         /// btnRemote10. Arrow keys are also forwarded while a list or tree has focus, so they move
         /// that control as well as sending a key code.
         /// </summary>
         void DuneRemoteController_KeyDown(object sender, KeyEventArgs e)
         {
             EventArgs x = new EventArgs();
-            switch (e.KeyValue)
+            switch (e.KeyCode)
             {
-                case 49:
+                case Keys.D1:
                     btnRemote1_Click(sender, x);
                     break;
-                case 50:
+                case Keys.D2:
                     btnRemote2_Click(sender, x);
                     break;
-                case 51:
+                case Keys.D3:
                     btnRemote3_Click(sender, x);
                     break;
-                case 52:
+                case Keys.D4:
                     btnRemote4_Click(sender, x);
                     break;
-                case 53:
+                case Keys.D5:
                     btnRemote5_Click(sender, x);
                     break;
-                case 54:
+                case Keys.D6:
                     btnRemote6_Click(sender, x);
                     break;
-                case 55:
+                case Keys.D7:
                     btnRemote7_Click(sender, x);
                     break;
-                case 56:
+                case Keys.D8:
                     btnRemote8_Click(sender, x);
                     break;
-                case 57:
+                case Keys.D9:
                     btnRemote9_Click(sender, x);
                     break;
-                case 48:
+                case Keys.D0:
                     btnRemote10_Click(sender, x);
                     break;
-                case 37:
+                case Keys.Left:
                     btnRemoteLeft_Click(sender, x);
                     break;
-                case 38:
+                case Keys.Up:
                     btnRemoteUp_Click(sender, x);
                     break;
-                case 39:
+                case Keys.Right:
                     btnRemoteRight_Click(sender, x);
                     break;
-                case 40:
+                case Keys.Down:
                     btnRemoteDown_Click(sender, x);
                     break;
             }
