@@ -424,21 +424,21 @@ namespace DuneRemoteController
                         if (iconPath.Length > 0)
                         {
                             iconPath = driveName + "\\" + folders.SelectedNode.FullPath + "\\" + iconPath;
-                            FileInfo fi3 = new FileInfo(iconPath);
+                            FileInfo iconFile = new FileInfo(iconPath);
                             // .aai icons are read through AAI.Open. Any other extension goes to
                             // Bitmap, which throws for formats it cannot read. That throw is
                             // caught by the outer handler after the file list has already been
                             // cleared.
-                            if (fi3.Extension.ToUpper() == ".AAI")
+                            if (iconFile.Extension.ToUpper() == ".AAI")
                             {
-                                if (fi3.Exists)
+                                if (iconFile.Exists)
                                 {
                                     pcFolderIcon.Image = AAI.Open(iconPath);
                                 }
                             }
                             else 
                             {
-                                if (fi3.Exists)
+                                if (iconFile.Exists)
                                 {
                                     pcFolderIcon.Image = new System.Drawing.Bitmap(iconPath);
                                 }
