@@ -720,20 +720,13 @@ namespace DuneRemoteController
 
         bool SendRequest(DuneCommand dc)
         {
-            string service = dc.Host; 
-            string command = dc.Cmd;
-            string arguments = dc.ExtraInfo;
-            // Status polls set Write2Log to false so the once-a-second tick does not flood the
-            // log.
-            bool write2Log = dc.Write2Log;
-
             try
             {
-                string address = "http://" + service + "/cgi-bin/do?cmd=" + command;
+                string address = "http://" + dc.Host + "/cgi-bin/do?cmd=" + dc.Cmd;
 
-                if (arguments.Length > 0)
+                if (dc.ExtraInfo.Length > 0)
                 {
-                    address += "&" + arguments;
+                    address += "&" + dc.ExtraInfo;
                 }
 
                 // A request that carries a media_url always gets action_on_finish=exit. The
@@ -744,7 +737,9 @@ namespace DuneRemoteController
                     address += "&action_on_finish=exit";
                 }
 
-                if (write2Log)
+                // Status polls set Write2Log to false so the once-a-second tick does not flood the
+                // log.
+                if (dc.Write2Log)
                 {
                     Logger.Write("HttpWebRequest: " + address, "LogFile");
                 }
@@ -761,7 +756,7 @@ namespace DuneRemoteController
                     httpWebResponse.Close();
                     loResponseStream.Close();
 
-                    if (write2Log)
+                    if (dc.Write2Log)
                     {
                         Logger.Write("HttpWebResponse: " + text, "LogFile");
                     }
