@@ -279,7 +279,6 @@ namespace DuneRemoteController
         /// </summary>
         void PingExecute(string address)
         {
-            string who = address;
             AutoResetEvent waiter = new AutoResetEvent(false);
 
             Ping pingSender = new Ping();
@@ -301,7 +300,7 @@ namespace DuneRemoteController
             // cannot be fragmented.
             PingOptions options = new PingOptions(64, true);
 
-            pingSender.SendAsync(who, timeout, buffer, options, waiter);
+            pingSender.SendAsync(address, timeout, buffer, options, waiter);
         }
 
         void PingCompletedCallback(object sender, PingCompletedEventArgs e)
