@@ -1923,8 +1923,8 @@ namespace DuneRemoteController
                     PLS pls = new PLS();
                     string fileName = fdSaveFile.FileName;
 
-                    // The player host is passed to the exporter, presumably so paths can be mapped
-                    // the same way as for playback.
+                    // The player host is passed to the exporter, so paths are mapped the same way
+                    // as for playback.
                     pls.Create(fileName, playList, cmbDuneplayers.Text);
                 }
             }
